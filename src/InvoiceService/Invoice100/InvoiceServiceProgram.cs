@@ -322,5 +322,88 @@ namespace Invoice100
 
             return context.Request.ServerVariables["REMOTE_ADDR"];
         }
+
+        public getVoidedInvoicesResponse1 getVoidedInvoices(getVoidedInvoicesRequest1 request)
+        {
+            GetVoidedInvoicesResponse finalresult = new GetVoidedInvoicesResponse();
+            GetVoidedInvoicesRequest req = request.GetVoidedInvoicesRequest;
+            List<VoidedInvoice> voidedinvoices = new List<VoidedInvoice>();
+            ServiceMessage errmsg = null;
+            string parameters;
+
+            try
+            {
+                if (req.wsVersion != "1.0.0")
+                {
+                    errmsg = new ServiceMessage { code = 115, description = "wsVersion not found" };
+                }
+                else if (req.id == "" || req.password == "")
+                {
+                    errmsg = new ServiceMessage { code = 110, description = "Authentication Credentials required" };
+                }
+                else if (this.getCustomer(req.id) == 0)
+                {
+                    errmsg = new ServiceMessage { code = 105, description = "Authentication Credentials failed" };
+                }
+                else if (req.queryType == 1 || req.queryType == 2 || req.queryType == 3 || req.queryType == 4)
+                {
+                    string PONo = req.queryType == 1 ? req.referenceNumber.ToUpper() : "";
+                    string InvoiceNo = req.queryType == 2 ? req.referenceNumber.ToUpper() : "";
+                    string InvoiceRequestDate = req.queryType == 3 ? req.requestedDate.ToShortDateString() : "";
+
+                    foreach (DataRow dr in this.getVoidedInvoiceData(PONo, InvoiceNo, InvoiceRequestDate).Rows)
+                    {
+                        voidedinvoices.Add(new VoidedInvoice { invoiceNumber = dr["InvoiceNo"].ToString(), voidDate = DateTime.Parse(dr["VoidDate"].ToString()) });
+                    }
+
+                    if (voidedinvoices.Count > 0)
+                    {
+                        finalresult.VoidedInvoiceArray = voidedinvoices.ToArray();
+                    }
+                    else
+                    {
+                        errmsg = new ServiceMessage { code = 902, description = "referenceNumber not found" };
+                    }
+                }
+                else
+                {
+                    errmsg = new ServiceMessage { code = 903, description = "queryType not supported" };
+                }
+            }
+            catch (Exception ex)
+            {
+                errmsg = new ServiceMessage { code = 125, description = ex.Message + "\n Stack Trace: " + ex.StackTrace };
+            }
+
+            if (errmsg != null)
+            {
+                finalresult.ServiceMessageArray = new ServiceMessage[] { errmsg };
+            }
+
+            parameters = "wsVersion: " + req.wsVersion + " | id: " + req.id + " | queryType: " + req.queryType.ToString() + " | referenceNumber: " + req.referenceNumber + " | requestedDate: " + req.requestedDate.ToString() + " | availableTimeStamp: " + req.availableTimeStamp.ToString();
+            insertLogs("VoidedInvoice", (errmsg != null ? "Error: " + errmsg.description : "Success"), parameters, req.id, GetIPAddress());
+
+            return new getVoidedInvoicesResponse1(finalresult);
+        }
+
+        private DataTable getVoidedInvoiceData(string pono, string invoiceno, string invoicerequestdate)
+        {
+            DataTable dt = new DataTable();
+
+            SqlConnection con = new SqlConnection(this.connection);
+            SqlCommand cmd = new SqlCommand("usp_GetVoidedInvoice", con);
+
+            cmd.Parameters.AddWithValue("@PONo", pono);
+            cmd.Parameters.AddWithValue("@InvoiceNo", invoiceno);
+            cmd.Parameters.AddWithValue("@InvoiceDate", invoicerequestdate);
+            cmd.CommandType = CommandType.StoredProcedure;
+
+            SqlDataAdapter ad = new SqlDataAdapter(cmd);
+            con.Open();
+            ad.Fill(dt);
+            con.Close();
+
+            return dt;
+        }
     }
 }
