@@ -33,12 +33,12 @@ namespace Invoice100.Tests
 
         static GetInvoicesRequest Request(int queryType, string referenceNumber, string wsVersion = "1.0.0", string id = Customer, string password = "secret")
         {
-            return new GetInvoicesRequest { wsVersion = wsVersion, id = id, password = password, queryType = queryType, referenceNumber = referenceNumber, requestedDate = new DateTime(2031, 3, 4) };
+            return new GetInvoicesRequest { wsVersion = wsVersion, id = id, password = password, queryType = queryType, referenceNumber = referenceNumber, requestedDate = new DateTime(2031, 3, 4), availableTimeStamp = new DateTime(2031, 3, 4, 6, 0, 0) };
         }
 
         static GetVoidedInvoicesRequest VoidedRequest(GetInvoicesRequest r)
         {
-            return new GetVoidedInvoicesRequest { wsVersion = r.wsVersion, id = r.id, password = r.password, queryType = r.queryType, referenceNumber = r.referenceNumber, requestedDate = r.requestedDate };
+            return new GetVoidedInvoicesRequest { wsVersion = r.wsVersion, id = r.id, password = r.password, queryType = r.queryType, referenceNumber = r.referenceNumber, requestedDate = r.requestedDate, availableTimeStamp = r.availableTimeStamp };
         }
 
         [Theory]
@@ -52,7 +52,7 @@ namespace Invoice100.Tests
 
             Assert.Null(response.ServiceMessageArray);
             Invoice invoice = Assert.Single(response.InvoiceArray, i => i.invoiceNumber == "T-INV-1");
-            if (queryType != 4) Assert.Single(response.InvoiceArray);
+            Assert.Single(response.InvoiceArray);
             Assert.Equal(("Acme Bill", "1 Main St", "-", country.US), (invoice.BillTo.AccountInfo.accountName, invoice.BillTo.AccountInfo.Address1, invoice.BillTo.AccountInfo.Address2, invoice.BillTo.AccountInfo.country));
             Assert.Equal(("Acme Sold", "Suite 2", country.CA), (invoice.SoldTo.AccountInfo.accountName, invoice.SoldTo.AccountInfo.Address2, invoice.SoldTo.AccountInfo.country));
             Assert.Equal((invoiceType.INVOICE, CurrencyCodeType.USD, 117m), (invoice.invoiceType, invoice.currency, invoice.invoiceAmount));
@@ -65,6 +65,7 @@ namespace Invoice100.Tests
         [InlineData(115, "2.0.0", Customer, "secret", 1)]
         [InlineData(110, "1.0.0", Customer, "", 1)]
         [InlineData(105, "1.0.0", "nobody@example.com", "secret", 1)]
+        [InlineData(105, "1.0.0", Customer, "SECRET", 1)]
         [InlineData(902, "1.0.0", Customer, "secret", 1)]
         [InlineData(903, "1.0.0", Customer, "secret", 5)]
         public void BothOperationsAnswerEachErrorWithItsCode(int code, string wsVersion, string id, string password, int queryType)
@@ -82,6 +83,11 @@ namespace Invoice100.Tests
 
             Assert.Equal(("T-INV-2", new DateTime(2031, 3, 6)), (voided.invoiceNumber, voided.voidDate));
             Assert.Equal(902, Client.getVoidedInvoices(VoidedRequest(Request(2, "T-INV-1"))).ServiceMessageArray.Single().code);
+
+            GetVoidedInvoicesRequest since = VoidedRequest(Request(4, ""));
+            Assert.Equal("T-INV-2", Client.getVoidedInvoices(since).VoidedInvoiceArray.Single().invoiceNumber);
+            since.availableTimeStamp = new DateTime(2031, 3, 7);
+            Assert.Equal(902, Client.getVoidedInvoices(since).ServiceMessageArray.Single().code);
         }
 
         [Fact]

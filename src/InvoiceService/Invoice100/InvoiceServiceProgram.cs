@@ -37,7 +37,7 @@ namespace Invoice100
                     errors.Add(errmsg);
                     finalresult.ServiceMessageArray = errors.ToArray();
                     err = true;
-                }else if (this.getCustomer(request.GetInvoicesRequest.id) == 0)
+                }else if (this.getCustomer(request.GetInvoicesRequest.id, request.GetInvoicesRequest.password) == 0)
                 {
                     errmsg = new ServiceMessage { code = 105, description = "Authentication Credentials failed" };
                     errors.Add(errmsg);
@@ -49,9 +49,9 @@ namespace Invoice100
                     string PONo = request.GetInvoicesRequest.queryType == 1 ? request.GetInvoicesRequest.referenceNumber.ToUpper() : "";
                     string InvoiceNo = request.GetInvoicesRequest.queryType == 2 ? request.GetInvoicesRequest.referenceNumber.ToUpper() : "";
                     string InvoiceRequestDate = request.GetInvoicesRequest.queryType == 3 ? request.GetInvoicesRequest.requestedDate.ToShortDateString() : "";
-                    string AvailableTimestamp = request.GetInvoicesRequest.requestedDate.ToShortDateString();
+                    string AvailableTimestamp = request.GetInvoicesRequest.queryType == 4 ? request.GetInvoicesRequest.availableTimeStamp.ToString("s") : "";
 
-                    DataTable dti = this.getInvoiceData(PONo, InvoiceNo, InvoiceRequestDate);
+                    DataTable dti = this.getInvoiceData(PONo, InvoiceNo, InvoiceRequestDate, AvailableTimestamp);
                     if (dti.Rows.Count > 0)
                     {
                         foreach (DataRow dr in dti.Rows)
@@ -189,7 +189,7 @@ namespace Invoice100
         private string connection = ConfigurationManager.ConnectionStrings["DefaultConnection"].ConnectionString;
         private string PromostandardAWSConstring = ConfigurationManager.ConnectionStrings["PromostandardAWSConstring"].ConnectionString;
 
-        private DataTable getInvoiceData(string pono, string invoiceno, string invoicerequestdate)
+        private DataTable getInvoiceData(string pono, string invoiceno, string invoicerequestdate, string availabletimestamp)
         {
             DataTable dt = new DataTable();
 
@@ -199,6 +199,7 @@ namespace Invoice100
             cmd.Parameters.AddWithValue("@PONo", pono);
             cmd.Parameters.AddWithValue("@InvoiceNo", invoiceno);
             cmd.Parameters.AddWithValue("@InvoiceDate", invoicerequestdate);
+            cmd.Parameters.AddWithValue("@AvailableTimeStamp", availabletimestamp);
 
 
             cmd.CommandType = CommandType.StoredProcedure;
@@ -260,7 +261,7 @@ namespace Invoice100
             return dt;
         }
 
-        private int getCustomer(string email)
+        private int getCustomer(string email, string password)
         {
             int result = 0;
             DataTable dt = new DataTable();
@@ -271,6 +272,7 @@ namespace Invoice100
             con.Open();
 
             cmd.Parameters.AddWithValue("@Email", email);
+            cmd.Parameters.AddWithValue("@Password", password);
 
             cmd.CommandType = CommandType.StoredProcedure;
 
@@ -341,7 +343,7 @@ namespace Invoice100
                 {
                     errmsg = new ServiceMessage { code = 110, description = "Authentication Credentials required" };
                 }
-                else if (this.getCustomer(req.id) == 0)
+                else if (this.getCustomer(req.id, req.password) == 0)
                 {
                     errmsg = new ServiceMessage { code = 105, description = "Authentication Credentials failed" };
                 }
@@ -350,8 +352,9 @@ namespace Invoice100
                     string PONo = req.queryType == 1 ? req.referenceNumber.ToUpper() : "";
                     string InvoiceNo = req.queryType == 2 ? req.referenceNumber.ToUpper() : "";
                     string InvoiceRequestDate = req.queryType == 3 ? req.requestedDate.ToShortDateString() : "";
+                    string AvailableTimestamp = req.queryType == 4 ? req.availableTimeStamp.ToString("s") : "";
 
-                    foreach (DataRow dr in this.getVoidedInvoiceData(PONo, InvoiceNo, InvoiceRequestDate).Rows)
+                    foreach (DataRow dr in this.getVoidedInvoiceData(PONo, InvoiceNo, InvoiceRequestDate, AvailableTimestamp).Rows)
                     {
                         voidedinvoices.Add(new VoidedInvoice { invoiceNumber = dr["InvoiceNo"].ToString(), voidDate = DateTime.Parse(dr["VoidDate"].ToString()) });
                     }
@@ -386,7 +389,7 @@ namespace Invoice100
             return new getVoidedInvoicesResponse1(finalresult);
         }
 
-        private DataTable getVoidedInvoiceData(string pono, string invoiceno, string invoicerequestdate)
+        private DataTable getVoidedInvoiceData(string pono, string invoiceno, string invoicerequestdate, string availabletimestamp)
         {
             DataTable dt = new DataTable();
 
@@ -396,6 +399,7 @@ namespace Invoice100
             cmd.Parameters.AddWithValue("@PONo", pono);
             cmd.Parameters.AddWithValue("@InvoiceNo", invoiceno);
             cmd.Parameters.AddWithValue("@InvoiceDate", invoicerequestdate);
+            cmd.Parameters.AddWithValue("@AvailableTimeStamp", availabletimestamp);
             cmd.CommandType = CommandType.StoredProcedure;
 
             SqlDataAdapter ad = new SqlDataAdapter(cmd);

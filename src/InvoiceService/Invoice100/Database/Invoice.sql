@@ -14,7 +14,8 @@ CREATE TABLE IF NOT EXISTS Invoice (
   Terms VARCHAR(50), PaymentDueDate DATETIME, Currency CHAR(3), Fob VARCHAR(50),
   ShippingAmount DECIMAL(12,2), HandlingAmount DECIMAL(12,2), TaxAmount DECIMAL(12,2), SalesAmount DECIMAL(12,2),
   AdvancePaymentAmount DECIMAL(12,2), InvoiceAmount DECIMAL(12,2), InvoiceAmountDue DECIMAL(12,2),
-  VoidDate DATETIME NULL
+  VoidDate DATETIME NULL,
+  AvailableTimeStamp DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP
 );
 
 CREATE TABLE IF NOT EXISTS InvoiceLineItem (
@@ -30,11 +31,12 @@ CREATE TABLE IF NOT EXISTS InvoiceSalesOrder (
   SalesOrderNo VARCHAR(50) NOT NULL
 );
 
--- An empty string is no filter; InvoiceDate comes as M/d/yyyy (ToShortDateString).
-CREATE OR REPLACE PROCEDURE usp_GetInvoice(PONo VARCHAR(50), InvoiceNo VARCHAR(50), InvoiceDate VARCHAR(20))
+-- An empty string is no filter; InvoiceDate comes as M/d/yyyy (ToShortDateString), AvailableTimeStamp as yyyy-MM-ddTHH:mm:ss.
+CREATE OR REPLACE PROCEDURE usp_GetInvoice(PONo VARCHAR(50), InvoiceNo VARCHAR(50), InvoiceDate VARCHAR(20), AvailableTimeStamp VARCHAR(20))
   SELECT i.* FROM Invoice i
   WHERE (PONo = '' OR i.PurchaseOrderNo = PONo) AND (InvoiceNo = '' OR i.InvoiceNo = InvoiceNo)
-    AND (InvoiceDate = '' OR DATE(i.InvoiceDate) = STR_TO_DATE(InvoiceDate, '%m/%d/%Y'));
+    AND (InvoiceDate = '' OR DATE(i.InvoiceDate) = STR_TO_DATE(InvoiceDate, '%m/%d/%Y'))
+    AND (AvailableTimeStamp = '' OR i.AvailableTimeStamp >= AvailableTimeStamp);
 
 CREATE OR REPLACE PROCEDURE usp_GetInvoiceLineItemsPerInvoice(InvoiceLineItemID INT, InvoiceNo VARCHAR(50))
   SELECT l.* FROM InvoiceLineItem l
@@ -43,7 +45,8 @@ CREATE OR REPLACE PROCEDURE usp_GetInvoiceLineItemsPerInvoice(InvoiceLineItemID 
 CREATE OR REPLACE PROCEDURE usp_GetSalesOrderNoPerInvoice(InvoiceNo VARCHAR(50))
   SELECT s.SalesOrderNo FROM InvoiceSalesOrder s WHERE s.InvoiceNo = InvoiceNo;
 
-CREATE OR REPLACE PROCEDURE usp_GetVoidedInvoice(PONo VARCHAR(50), InvoiceNo VARCHAR(50), InvoiceDate VARCHAR(20))
+CREATE OR REPLACE PROCEDURE usp_GetVoidedInvoice(PONo VARCHAR(50), InvoiceNo VARCHAR(50), InvoiceDate VARCHAR(20), AvailableTimeStamp VARCHAR(20))
   SELECT i.InvoiceNo, i.VoidDate FROM Invoice i
   WHERE i.VoidDate IS NOT NULL AND (PONo = '' OR i.PurchaseOrderNo = PONo) AND (InvoiceNo = '' OR i.InvoiceNo = InvoiceNo)
-    AND (InvoiceDate = '' OR DATE(i.InvoiceDate) = STR_TO_DATE(InvoiceDate, '%m/%d/%Y'));
+    AND (InvoiceDate = '' OR DATE(i.InvoiceDate) = STR_TO_DATE(InvoiceDate, '%m/%d/%Y'))
+    AND (AvailableTimeStamp = '' OR i.VoidDate >= AvailableTimeStamp);
