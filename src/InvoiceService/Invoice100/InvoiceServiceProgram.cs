@@ -292,7 +292,7 @@ namespace Invoice100
 
         private void insertLogs(string webservice, string logs, string parameters, string email, string ip)
         {
-            SqlConnection con = new SqlConnection(ConfigurationManager.ConnectionStrings["PromostandardAWSConstring"].ConnectionString);
+            SqlConnection con = new SqlConnection(this.PromostandardAWSConstring);
             SqlCommand cmd = new SqlCommand("sproc_PStandard_INSERTLOGS", con);
 
             cmd.Parameters.AddWithValue("@Web_Service", webservice);
